@@ -61,15 +61,23 @@ namespace Fuzzy.Tests
             return form;
         }
 
+        /// <summary>
+        /// Hesapla'dan sonra sayı alanları kilitli, X/Y, Ekle ve Temizle açıktır; başlangıçta tersi.
+        /// </summary>
+        private static void Durumunda(Algoritma form, bool hesaplandi)
+        {
+            Assert.Equal(!hesaplandi, Al<Button>(form, "ButtonOlustur").Enabled);
+            Assert.Equal(hesaplandi, Al<TextBox>(form, "TextBoxKumeSayisi").ReadOnly);
+            Assert.Equal(hesaplandi, Al<TextBox>(form, "TextBoxElemanSayisi").ReadOnly);
+            Assert.Equal(hesaplandi, Al<TextBox>(form, "TextBoxXDegeri").Enabled);
+            Assert.Equal(hesaplandi, Al<TextBox>(form, "TextBoxYDegeri").Enabled);
+            Assert.Equal(hesaplandi, Al<Button>(form, "ButtonEkle").Enabled);
+            Assert.Equal(hesaplandi, Al<Button>(form, "ButtonTemizle").Enabled);
+        }
+
         private static void BaslangicDurumunda(Algoritma form)
         {
-            Assert.True(Al<Button>(form, "ButtonOlustur").Enabled);
-            Assert.False(Al<TextBox>(form, "TextBoxKumeSayisi").ReadOnly);
-            Assert.False(Al<TextBox>(form, "TextBoxElemanSayisi").ReadOnly);
-            Assert.False(Al<TextBox>(form, "TextBoxXDegeri").Enabled);
-            Assert.False(Al<TextBox>(form, "TextBoxYDegeri").Enabled);
-            Assert.False(Al<Button>(form, "ButtonEkle").Enabled);
-            Assert.False(Al<Button>(form, "ButtonTemizle").Enabled);
+            Durumunda(form, false);
             Assert.Equal("0", Al<Label>(form, "LabelIterasyonDegeri").Text);
             Assert.Empty(form.GroupBoxCizim.Controls);
             Assert.Empty(Al<ArrayList>(form, "VeriX"));
@@ -108,13 +116,7 @@ namespace Fuzzy.Tests
                     Assert.Equal(Renkler[enYuksek], nokta.ForeColor);
                 }
                 Assert.True(Convert.ToInt32(Al<Label>(form, "LabelIterasyonDegeri").Text) > 1);
-                Assert.False(Al<Button>(form, "ButtonOlustur").Enabled);
-                Assert.True(Al<TextBox>(form, "TextBoxKumeSayisi").ReadOnly);
-                Assert.True(Al<TextBox>(form, "TextBoxElemanSayisi").ReadOnly);
-                Assert.True(Al<TextBox>(form, "TextBoxXDegeri").Enabled);
-                Assert.True(Al<TextBox>(form, "TextBoxYDegeri").Enabled);
-                Assert.True(Al<Button>(form, "ButtonEkle").Enabled);
-                Assert.True(Al<Button>(form, "ButtonTemizle").Enabled);
+                Durumunda(form, true);
             }
         }
 
