@@ -13,8 +13,8 @@ namespace Fuzzy {
         decimal Sonuc = 0;
         decimal Sonuc1 = 0;
         decimal Sonuc2 = 0;
-        decimal Sonuc3 = 0;
-        decimal Sonuc4 = 0;
+        double Sonuc3 = 0;
+        double Sonuc4 = 0;
         #endregion
 
         /// <summary>
@@ -31,16 +31,14 @@ namespace Fuzzy {
             // Example with m=2, distances 1 and 3: u = 1/(1 + 1/9) = 0.9.
             for (int i = 0; i < veriX.Count; i++) {
                 for (int t = 0; t < kumeX.Count; t++) {
-                    // Coordinates and centres are cast to int before subtracting, so fractional
-                    // centres lose their fraction when distances are computed.
-                    Deger1 = Convert.ToDecimal(Convert.ToInt32(veriX[i]) - Convert.ToInt32(kumeX[t]));
-                    Deger2 = Convert.ToDecimal(Convert.ToInt32(veriY[i]) - Convert.ToInt32(kumeY[t]));
+                    Deger1 = Convert.ToDecimal(veriX[i]) - Convert.ToDecimal(kumeX[t]);
+                    Deger2 = Convert.ToDecimal(veriY[i]) - Convert.ToDecimal(kumeY[t]);
                     Sonuc1 = Convert.ToDecimal(Math.Sqrt(Convert.ToDouble((Deger1 * Deger1) + (Deger2 * Deger2))));
                     Deger1 = 0;
                     Deger2 = 0;
                     for (int j = 0; j < kumeX.Count; j++) {
-                        Deger1 = Convert.ToDecimal(Convert.ToInt32(veriX[i]) - Convert.ToInt32(kumeX[j]));
-                        Deger2 = Convert.ToDecimal(Convert.ToInt32(veriY[i]) - Convert.ToInt32(kumeY[j]));
+                        Deger1 = Convert.ToDecimal(veriX[i]) - Convert.ToDecimal(kumeX[j]);
+                        Deger2 = Convert.ToDecimal(veriY[i]) - Convert.ToDecimal(kumeY[j]);
                         Sonuc2 = Convert.ToDecimal(Math.Sqrt(Convert.ToDouble((Deger1 * Deger1) + (Deger2 * Deger2))));
                         // A zero distance is replaced by 1E-08 to avoid division by zero; a point
                         // on a centre then gets a membership near 1 for that centre.
@@ -50,11 +48,13 @@ namespace Fuzzy {
                         if (Sonuc2 == 0) {
                             Sonuc2 = (decimal)1E-08;
                         }
-                        Sonuc3 = Convert.ToDecimal(Math.Pow((Convert.ToDouble(Sonuc1 / Sonuc2)), (2 / (m - 1))));
+                        // Taken and summed in double: for m below 2, or a point very near another
+                        // centre, the power can pass the range of decimal.
+                        Sonuc3 = Math.Pow((Convert.ToDouble(Sonuc1 / Sonuc2)), (2 / (m - 1)));
                         Sonuc4 = Sonuc4 + Sonuc3;
                         // Only the value after the last j is used; Sonuc4 accumulates over all
                         // clusters.
-                        Sonuc = 1 / Sonuc4;
+                        Sonuc = Convert.ToDecimal(1 / Sonuc4);
                     }
                     // Result is stored as [cluster, point], the index order used by the other
                     // classes.

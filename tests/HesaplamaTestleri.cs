@@ -22,6 +22,13 @@ namespace Fuzzy.Tests
             // Merkezin üstündeki nokta: uzaklık 0 yerine 1E-08 alınır ve üyelik 1'e yaklaşır.
             Assert.Equal(0.0, (double)derece[0, 1], 10);
             Assert.Equal(1.0, (double)derece[1, 1], 10);
+            // Kesirli merkez yuvarlanmaz: uzaklıklar 0.6 ve 3, 1/(1 + 0.04).
+            new UyelikDereceleri().Uyelik_Degerleri(2, derece, veriX, veriY, new ArrayList { 0.6m, 3 }, new ArrayList { 0, 0 });
+            Assert.Equal(1 / 1.04, (double)derece[0, 0], 10);
+            // m=1.5 ve merkezin üstündeki nokta: kuvvet decimal sınırını aşsa da üyelik 0 olur.
+            new UyelikDereceleri().Uyelik_Degerleri(1.5, derece, veriX, veriY, new ArrayList { 0, 100 }, new ArrayList { 0, 0 });
+            Assert.Equal(1.0, (double)derece[0, 0], 10);
+            Assert.Equal(0.0, (double)derece[1, 0], 10);
         }
 
         [Fact]
