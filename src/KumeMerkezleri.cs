@@ -28,9 +28,11 @@ namespace Fuzzy {
                     // / (0.25 + 1) = 18.
                     pay += Convert.ToDecimal(Math.Pow(Convert.ToDouble(dereceler[i, j]), m) * Convert.ToDouble(veri[j]));
                     payda += Convert.ToDecimal(Math.Pow(Convert.ToDouble(dereceler[i, j]), m));
-                    // Only the value after the last point is kept; if every membership of a
-                    // cluster is zero the division throws.
-                    sonuc = pay / payda;
+                    // Only the value after the last point is kept. The division waits for the first
+                    // point with weight; a cluster with no weight at all keeps 0.
+                    if (payda != 0) {
+                        sonuc = pay / payda;
+                    }
                 }
                 kume[i] = sonuc;
                 // Cleared per cluster because the fields outlive the call.
