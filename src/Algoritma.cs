@@ -337,8 +337,18 @@ namespace Fuzzy
             this.LabelIterasyonDegeri.Enabled = false;
             this.LabelIterasyonSayisi.Enabled = false;
             this.GroupBoxCizim.Enabled = false;
-            // Removes every drawn centre and point label, including hand-added ones.
+            // Removes and disposes every drawn centre and point label, including hand-added ones.
+            // The tooltips let go of them first, so no reset keeps the old labels alive.
+            this.ToolTipKume.RemoveAll();
+            this.ToolTipVeri.RemoveAll();
+            this.toolTipYeniVeri.RemoveAll();
+            Control[] etiketler = new Control[this.GroupBoxCizim.Controls.Count];
+            this.GroupBoxCizim.Controls.CopyTo(etiketler, 0);
             this.GroupBoxCizim.Controls.Clear();
+            foreach (Control etiket in etiketler)
+            {
+                etiket.Dispose();
+            }
             this.LabelKumeSayisi.Enabled = true;
             this.LabelElemanSayisi.Enabled = true;
             this.ButtonEkle.Enabled = false;
