@@ -153,7 +153,7 @@ namespace Fuzzy
                 {
                     for (int k = 0; k < ItemNumber; k++)
                     {
-                        text += (Convert.ToString(k + 1 + ". Kume Derecesi = " + yeniDerece[k, j] + "\n"));
+                        text += k + 1 + ". Kume Derecesi = " + yeniDerece[k, j] + "\n";
                         // eski keeps the cluster order while derece is sorted below. This lets the
                         // highest value be matched back to its cluster index k.
                         eski[k] = yeniDerece[k, j];
@@ -190,7 +190,7 @@ namespace Fuzzy
                                 case 10: labelekle[j].ForeColor = Color.DarkCyan; break;
                             }
                             this.GroupBoxCizim.Controls.Add(labelekle[j]);
-                            this.toolTipYeniVeri.SetToolTip(labelekle[j], Convert.ToString(((k + 1) + ". Küme Elemanı\n" + "X Noktası = " + Convert.ToInt32(x[j]) + "\nY Noktası = " + Convert.ToInt32(y[j]) + "\n --------------------------- \n" + text)));
+                            this.toolTipYeniVeri.SetToolTip(labelekle[j], (k + 1) + ". Küme Elemanı\n" + "X Noktası = " + Convert.ToInt32(x[j]) + "\nY Noktası = " + Convert.ToInt32(y[j]) + "\n --------------------------- \n" + text);
                         }
                     }
                     // Cleared so each point's tooltip lists only its own memberships.
@@ -371,7 +371,7 @@ namespace Fuzzy
                 labelekle[j].Location = new Point(Convert.ToInt32(x[j]), Convert.ToInt32(y[j]));
                 // Centre labels show the 1-based cluster number, which matches the colour cases
                 // below.
-                labelekle[j].Text = Convert.ToString((object)(j + 1) + ". Kume").ToString();
+                labelekle[j].Text = (j + 1) + ". Kume";
                 switch (j + 1)
                 {
                     case 1: labelekle[j].ForeColor = Color.Black; break;
@@ -385,7 +385,7 @@ namespace Fuzzy
                     case 9: labelekle[j].ForeColor = Color.LightPink; break;
                     case 10: labelekle[j].ForeColor = Color.DarkCyan; break;
                 }
-                this.ToolTipKume.SetToolTip(labelekle[j], Convert.ToString((object)(j + 1) + ". Küme Merkezi\n" + "X Noktası = " + Convert.ToInt32(x[j]) + "\nY Noktası = " + Convert.ToInt32(y[j]) + ""));
+                this.ToolTipKume.SetToolTip(labelekle[j], (j + 1) + ". Küme Merkezi\n" + "X Noktası = " + Convert.ToInt32(x[j]) + "\nY Noktası = " + Convert.ToInt32(y[j]));
                 this.GroupBoxCizim.Controls.Add(labelekle[j]);
             }
         }
@@ -405,7 +405,7 @@ namespace Fuzzy
             {
                 for (int k = 0; k < ItemNumber; k++)
                 {
-                    text += (Convert.ToString(k + 1 + ". Kume Derecesi = " + derece[k, j] + "\n"));
+                    text += k + 1 + ". Kume Derecesi = " + derece[k, j] + "\n";
                     // e keeps the memberships in cluster order, while y is sorted in place.
                     // Afterwards y's order no longer maps to clusters.
                     e[k] = derece[k, j];
@@ -438,7 +438,7 @@ namespace Fuzzy
                             case 10: labelekle[j].ForeColor = Color.DarkCyan; break;
                         }
                         this.GroupBoxCizim.Controls.Add(labelekle[j]);
-                        this.ToolTipVeri.SetToolTip(labelekle[j], Convert.ToString(((k + 1) + ". Küme Elemanı\n" + "X Noktası = " + Convert.ToInt32(verix[j]) + "\nY Noktası = " + Convert.ToInt32(veriy[j]) + "\n --------------------------- \n" + text)));
+                        this.ToolTipVeri.SetToolTip(labelekle[j], (k + 1) + ". Küme Elemanı\n" + "X Noktası = " + Convert.ToInt32(verix[j]) + "\nY Noktası = " + Convert.ToInt32(veriy[j]) + "\n --------------------------- \n" + text);
                     }
                 }
                 // Reset per point so tooltips do not pile up earlier points' memberships.
