@@ -145,13 +145,13 @@ namespace Fuzzy
                 // üye fonksiyootlarının hesaplanması
                 uyelikDereceleri.Uyelik_Degerleri(this.m, yeniDerece, x, y, this.KumeX, this.KumeY);
                 string text = "";
-                int ItemNumber = Convert.ToInt32(this.TextBoxKumeSayisi.Text);
+                int kumeSayisi = Convert.ToInt32(this.TextBoxKumeSayisi.Text);
                 int say1 = 1;
                 // Size 1 matches the single point in x and y.
                 Label[] labelekle = new Label[say1];
                 for (int j = 0; j < say1; j++)
                 {
-                    for (int k = 0; k < ItemNumber; k++)
+                    for (int k = 0; k < kumeSayisi; k++)
                     {
                         text += k + 1 + ". Kume Derecesi = " + yeniDerece[k, j] + "\n";
                         // eski keeps the cluster order while derece is sorted below. This lets the
@@ -161,7 +161,7 @@ namespace Fuzzy
                     }
                     //Dizi sıralanıp en yuksek eksene atanır.
                     Array.Sort(derece);
-                    for (int k = 0; k < ItemNumber; k++)
+                    for (int k = 0; k < kumeSayisi; k++)
                     {
                         // If several clusters tie for the largest membership, a label is made and
                         // added for each of them. labelekle[j] ends up referring to the last one.
@@ -359,11 +359,11 @@ namespace Fuzzy
         /// </summary>
         private void Label_Ciz_KumeMerkezleri(ArrayList x, ArrayList y)
         {
-            int ItemNumber = Convert.ToInt32(this.TextBoxKumeSayisi.Text);
+            int kumeSayisi = Convert.ToInt32(this.TextBoxKumeSayisi.Text);
             // The array is sized by x.Count, but the loop runs to the cluster count. x and y must
             // therefore hold at least that many entries.
             Label[] labelekle = new Label[x.Count];
-            for (int j = 0; j < ItemNumber; j++)
+            for (int j = 0; j < kumeSayisi; j++)
             {
                 labelekle[j] = new Label();
                 labelekle[j].Font = new Font("French Script MT", 6);
@@ -393,31 +393,31 @@ namespace Fuzzy
         /// Verilerin üye fonksiyonlarına göre hangi kümeye ait oldukları
         /// bulunup renkli bir şekilde ekrana basılır
         /// </summary>
-        private void Label_Veri_Cizme(decimal[,] derece, decimal[] e, decimal[] y, ArrayList verix, ArrayList veriy, ArrayList kume)
+        private void Label_Veri_Cizme(decimal[,] derece, decimal[] eski, decimal[] yeni, ArrayList verix, ArrayList veriy, ArrayList kume)
         {
             string text = "";
-            int ItemNumber = Convert.ToInt32(this.TextBoxKumeSayisi.Text);
+            int kumeSayisi = Convert.ToInt32(this.TextBoxKumeSayisi.Text);
             int say = Convert.ToInt32(this.TextBoxElemanSayisi.Text);
             // One label slot per point. The column index j of derece and the list index of
             // verix/veriy refer to the same point.
             Label[] labelekle = new Label[say];
             for (int j = 0; j < say; j++)
             {
-                for (int k = 0; k < ItemNumber; k++)
+                for (int k = 0; k < kumeSayisi; k++)
                 {
                     text += k + 1 + ". Kume Derecesi = " + derece[k, j] + "\n";
-                    // e keeps the memberships in cluster order, while y is sorted in place.
-                    // Afterwards y's order no longer maps to clusters.
-                    e[k] = derece[k, j];
-                    y[k] = derece[k, j];
+                    // eski keeps the memberships in cluster order, while yeni is sorted in place.
+                    // Afterwards yeni's order no longer maps to clusters.
+                    eski[k] = derece[k, j];
+                    yeni[k] = derece[k, j];
                 }
                 //Diziler sıralanır
-                Array.Sort(y);
-                for (int k = 0; k < ItemNumber; k++)
+                Array.Sort(yeni);
+                for (int k = 0; k < kumeSayisi; k++)
                 {
                     // An exact equality test against the unsorted copy. On a tie, every tied
                     // cluster gets a label.
-                    if (y[y.Length - 1] == e[k])
+                    if (yeni[yeni.Length - 1] == eski[k])
                     {
                         labelekle[j] = new Label();
                         labelekle[j].Font = new Font("French Script MT", 6);
