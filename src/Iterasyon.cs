@@ -39,7 +39,7 @@ namespace Fuzzy {
                         // Sums the absolute change of every membership over all clusters and
                         // points, then copies the new value into eskiDerece so the next round
                         // compares against this one.
-                        deger += Convert.ToDecimal(Math.Abs(Convert.ToDouble(yeniDerece[i, j] - eskiDerece[i, j])));
+                        deger += Math.Abs(yeniDerece[i, j] - eskiDerece[i, j]);
                         eskiDerece[i, j] = yeniDerece[i, j];
                     }
                 }
