@@ -10,7 +10,6 @@ namespace Fuzzy {
     /// </summary>
     static class RandomAtama {
         static Random random = new Random();
-        static int deger = 0;
 
         /// <summary>
         /// Random olarak cw noktalarını ekranda yerlestiren metod.
@@ -23,9 +22,7 @@ namespace Fuzzy {
             for (int i = 0; i < veriSayisi; i++) {
                 // random.Next excludes maxNoktasi, so values come from 20..maxNoktasi-1 scaled by
                 // 0.37513 and rounded; maxNoktasi below 20 throws. Example: 200 gives 75.
-                deger = Convert.ToInt32(random.Next(20, maxNoktasi) * 0.37513);
-                veriler.Add(deger);
-                deger = 0;
+                veriler.Add(Convert.ToInt32(random.Next(20, maxNoktasi) * 0.37513));
             }
         }
 
